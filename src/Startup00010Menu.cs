@@ -1,0 +1,4 @@
+using UnityEngine;
+
+public class Startup00010Menu : Startup00010MenuBase {
+}

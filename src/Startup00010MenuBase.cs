@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Startup00010MenuBase : NGMenuBase {
+    [SerializeField]
+    protected UILabel Label;
+}
