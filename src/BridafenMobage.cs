@@ -139,6 +139,8 @@ public class BridafenMobage : MonoBehaviour
 
     public BridafenMobage.calonPlatformLogoutComplete eventPlatformLogoutComplete;
 
+    public BridafenMobage.bridafenUsername eventUserName;
+
     public void initMsgParam()
     {
         this.needfetch = 0;
@@ -331,6 +333,10 @@ public class BridafenMobage : MonoBehaviour
         BridafenMobageDelete.mobageLog("LoginComplete");
         this.getCurrentUser();
         this.needfetch = 1;
+        if (this.eventLoginComplete != null)
+        {
+            this.eventLoginComplete(userID);
+        }
     }
 
     public void LoginRequired()
@@ -351,11 +357,19 @@ public class BridafenMobage : MonoBehaviour
     public void onPlatformSwitchAccount(bool success)
     {
         BridafenMobageDelete.mobageLog("SwitchAccount");
+        if (this.eventonPlatformSwitchAccount != null)
+        {
+            this.eventonPlatformSwitchAccount(success);
+        }
     }
 
     public void onPlatformLogoutComplete()
     {
         this.mobageQuit();
+        if (this.eventPlatformLogoutComplete != null)
+        {
+            this.eventPlatformLogoutComplete();
+        }
     }
 
     public void mobageQuit()
@@ -388,6 +402,10 @@ public class BridafenMobage : MonoBehaviour
     {
         this.announceString = user.nickname;
         this.mUserName = user.displayName;
+        if (this.eventUserName != null)
+        {
+            this.eventUserName(this.mUserName);
+        }
     }
 
     public void getCurrentUserOnError(MobageError error)

@@ -125,6 +125,7 @@ public class HelloMobage : MonoBehaviour
 			ret.eventLoginComplete = new BridafenMobage.calLoinComplete(sdkLoginComplete);	
 			ret.eventonPlatformSwitchAccount = new BridafenMobage.calonPlatformSwitchAchAccount(sdkonPlatformSwitchAccount);
 			ret.eventPlatformLogoutComplete = new BridafenMobage.calonPlatformLogoutComplete(sdkonPlatformLogoutComplete);
+			ret.eventUserName = new BridafenMobage.bridafenUsername(sdkUserName);
 			
 		}
 		
@@ -141,9 +142,12 @@ public class HelloMobage : MonoBehaviour
 			bridafenMobage.eventLoginComplete = new BridafenMobage.calLoinComplete(sdkLoginComplete);
 			bridafenMobage.eventonPlatformSwitchAccount = new BridafenMobage.calonPlatformSwitchAchAccount(sdkonPlatformSwitchAccount);
 			bridafenMobage.eventPlatformLogoutComplete = new BridafenMobage.calonPlatformLogoutComplete(sdkonPlatformLogoutComplete);
+			bridafenMobage.eventUserName = new BridafenMobage.bridafenUsername(sdkUserName);
 			DontDestroyOnLoad(bridafenMobage);
 		}
 		bridafenMobage.InitMobageSDK(region);
+		bridafenMobage.mobageLogin();
+		this.region = region;
 	}
 	
 
@@ -1514,9 +1518,8 @@ public class HelloMobage : MonoBehaviour
                 float t = (Time.time - timeTouchPhaseEnded) / inertiaDuration;
                 float frameVelocity = Mathf.Lerp(scrollVelocity, 0, t);
                 scrollPosition.y += frameVelocity*Time.deltaTime;
-                // This compares t against inertiaDuration itself. With 0.5, the speed is cleared
-                // once 0.25 s have passed.
-                if (t>=inertiaDuration)
+                // The speed is cleared once the whole of inertiaDuration has passed.
+                if (t>=1)
                 {
                     scrollVelocity = 0;
                 }

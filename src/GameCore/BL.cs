@@ -1,0 +1,9 @@
+namespace GameCore
+{
+    public class BL
+    {
+        public class AIUnit
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace GameCore
+{
+    public class Future<T>
+    {
+    }
+}

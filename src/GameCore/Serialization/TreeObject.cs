@@ -1,0 +1,6 @@
+namespace GameCore.Serialization
+{
+    public class TreeObject
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Lisp
+{
+    public class Cons
+    {
+    }
+}

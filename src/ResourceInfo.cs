@@ -1,0 +1,6 @@
+public class ResourceInfo
+{
+    public class Resource
+    {
+    }
+}
