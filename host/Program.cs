@@ -27,7 +27,7 @@ public static class Program
         new Thread(() =>
         {
             string line;
-            while ((line = Console.ReadLine()) != null) lines.Add(line.Trim());
+            while ((line = Console.ReadLine()) != null) lines.Add(line.TrimEnd('\r'));
             lines.CompleteAdding();
         }) { IsBackground = true }.Start();
         RunFrames(0.3);

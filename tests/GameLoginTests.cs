@@ -18,6 +18,11 @@ public class GameLoginTests : Scene
         bool agreed = false;
         WebAPI.Agreement(() => agreed = true);
         Assert.True(RunUntil(() => agreed));
+
+        int agreements = Requests("/agreement");
+        BridafenMobageDelete.bridafenMobage.inStartSceneSwitch = true;
+        BridafenMobageDelete.bridafenMobage.isLoginGameServer = false;
+        Assert.True(RunUntil(() => Requests("/agreement") > agreements));
     }
 
     [Fact]

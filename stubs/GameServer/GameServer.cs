@@ -34,7 +34,6 @@ public sealed class GameServer : IDisposable
     }
 
     readonly HttpListener listener = new HttpListener();
-    readonly object gate = new object();
     readonly Dictionary<string, int[]> tokens = new Dictionary<string, int[]>();
     readonly Dictionary<string, NameValueCollection> orders = new Dictionary<string, NameValueCollection>();
     readonly Dictionary<string, Device> devices = new Dictionary<string, Device>();
@@ -81,7 +80,7 @@ public sealed class GameServer : IDisposable
                 fields.Add(HttpUtility.ParseQueryString(reader.ReadToEnd()));
             int status;
             object body;
-            lock (gate)
+            lock (Requests)
             {
                 Requests.Add(context.Request.HttpMethod + " " + context.Request.Url.PathAndQuery);
                 status = Answer(context.Request.Url.AbsolutePath, fields, out body);

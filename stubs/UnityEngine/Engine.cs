@@ -106,7 +106,7 @@ namespace UnityEngine
         {
             Time.Advance(Now);
             List<MonoBehaviour> unstarted;
-            while ((unstarted = Behaviours().Where(b => !b.started).ToList()).Count > 0)
+            while ((unstarted = Behaviours().FindAll(b => !b.started)).Count > 0)
             {
                 foreach (MonoBehaviour b in unstarted)
                 {
@@ -114,7 +114,7 @@ namespace UnityEngine
                     Send(b, "Start");
                 }
             }
-            foreach (MonoBehaviour b in Behaviours().Where(b => b.started).ToList())
+            foreach (MonoBehaviour b in Behaviours().FindAll(b => b.started))
                 if (Alive(b)) Send(b, "Update");
             foreach (Coroutine c in coroutines.ToList())
             {
@@ -132,7 +132,7 @@ namespace UnityEngine
                 if (!running) coroutines.Remove(c);
             }
             GUI.BeginFrame();
-            foreach (MonoBehaviour b in Behaviours().Where(b => b.started).ToList())
+            foreach (MonoBehaviour b in Behaviours().FindAll(b => b.started))
                 if (Alive(b)) Send(b, "OnGUI");
             LastFrame = GUI.EndFrame();
             Input.keysUp.Clear();
@@ -140,7 +140,7 @@ namespace UnityEngine
 
         static bool Alive(MonoBehaviour b) => b.gameObject.activeSelf && objects.Contains(b.gameObject) && b.gameObject.components.Contains(b);
 
-        static IEnumerable<MonoBehaviour> Behaviours() =>
+        static List<MonoBehaviour> Behaviours() =>
             objects.Where(o => o.activeSelf).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
 
         static void Send(MonoBehaviour target, string message)
