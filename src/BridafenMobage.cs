@@ -504,6 +504,13 @@ public class BridafenMobage : MonoBehaviour
                         this.needfetch = 1;
                     });
             }
+            else if (flag)
+            {
+                ModalWindow.Show("请重试", "登录验证解析错误", delegate
+                    {
+                        this.needfetch = 1;
+                    });
+            }
         }
         yield break;
     }

@@ -111,7 +111,8 @@ public class HelloMobage : MonoBehaviour
 	{
 		BridafenMobage ret =null;
 		// The component is looked up by the scene object name "MobageCallback". If that object is
-		// absent, null is returned and every caller skips its SDK call.
+		// absent, null is returned: InitMobageSDK then adds the component to its own object, and
+		// every other caller skips its SDK call.
 		GameObject result = GameObject.Find("MobageCallback");
 		if(result != null)
 		{
@@ -138,7 +139,7 @@ public class HelloMobage : MonoBehaviour
 		if(bridafenMobage == null)
 		{
 			bridafenMobage = this.getMobage(false);
-			bridafenMobage = new BridafenMobage();
+			if(bridafenMobage == null) bridafenMobage = gameObject.AddComponent<BridafenMobage>();
 			bridafenMobage.eventLoginComplete = new BridafenMobage.calLoinComplete(sdkLoginComplete);
 			bridafenMobage.eventonPlatformSwitchAccount = new BridafenMobage.calonPlatformSwitchAchAccount(sdkonPlatformSwitchAccount);
 			bridafenMobage.eventPlatformLogoutComplete = new BridafenMobage.calonPlatformLogoutComplete(sdkonPlatformLogoutComplete);
@@ -167,12 +168,16 @@ public class HelloMobage : MonoBehaviour
 	/// </summary>
 	void sdkonPlatformLogoutComplete()
 	{ 
+		mUserID = string.Empty;
+		mUserName = string.Empty;
 		window_id = 2;
 	}
 	
 	// 切换账号
 	void sdkonPlatformSwitchAccount(bool success)
 	{ 
+		mUserID = string.Empty;
+		mUserName = string.Empty;
 		window_id = 2;
 	}
 	
@@ -971,6 +976,7 @@ public class HelloMobage : MonoBehaviour
 		{
 			#region //zfb
 			case 0://zfb
+			case 14://tokenVerifier
 			// serverURL is copied into serUrl on every GUI pass while this group is shown, not
 			// only when a button is pressed.
 			serUrl = serverURL;
@@ -990,9 +996,8 @@ public class HelloMobage : MonoBehaviour
 			if (makeButton("tokenVerifier"))
 			{
 				titleGroupName = "tokenVerifier";
-				// Pressing tokenVerifier switches mbg_api to 14 while screen 4 stays open. No case
-				// in ShowAPI handles 14, so the next pass draws an empty list, and About then
-				// reads guide section 14.
+				// Pressing tokenVerifier switches mbg_api to 14 while screen 4 stays open. Case 14
+				// draws the same buttons as case 0, and About then reads guide section 14.
 				mbg_api = 14;
 				window_id = 4;
 				bridafenMobage = this.getMobage(true);

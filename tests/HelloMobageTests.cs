@@ -16,7 +16,9 @@ public class HelloMobageTests : Scene
     public void LoginReachesTheScreensAndLogoutReturnsToStart()
     {
         StartSample();
+        int logins = Requests("a=checkLogin");
         Press("CN", "UserName:Tester");
+        Assert.True(RunUntil(() => Requests("a=checkLogin") > logins), "the scene's BridafenMobage logs in to the game server");
         Assert.Contains("label: UserID:500000030\t\t Region:MBG_REGION_CN\nUserName:Tester", Engine.LastFrame);
         Press("Start", "button: People");
         Press("People", "button: getUser");

@@ -261,7 +261,7 @@ namespace MasterDataTable
 		/// <summary>割合変化：クリティカル回避</summary>
 		ratio_critical_evasion = 1000130,
 		/// <summary>装備スキル固定値変化：クリティカル回避</summary>
-		equip_critical_evasion = 1000082,
+		equip_critical_evasion = 1000036,
 		/// <summary>固定値変化：範囲効果クリティカル回避</summary>
 		range_fix_critical_evasion = 1000131,
 		/// <summary>割合変化：範囲効果クリティカル回避</summary>
