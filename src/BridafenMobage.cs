@@ -143,11 +143,11 @@ public class BridafenMobage : MonoBehaviour
 
     public void initMsgParam()
     {
-        this.needfetch = 0;
-        this.needCheckLogin = 0;
-        this.needPostPay = 0;
-        this.needOpenTran = 0;
-        this.needCloseTran = 0;
+        this.needfetch = BridafenMobage.csMsgInit;
+        this.needCheckLogin = BridafenMobage.csMsgInit;
+        this.needPostPay = BridafenMobage.csMsgInit;
+        this.needOpenTran = BridafenMobage.csMsgInit;
+        this.needCloseTran = BridafenMobage.csMsgInit;
         this.payfinishEvent = null;
     }
 
@@ -169,7 +169,7 @@ public class BridafenMobage : MonoBehaviour
         if (!this.canHideLogo)
         {
             this.HideGalnovoLogo();
-            this.needShowLogo = 3;
+            this.needShowLogo = BridafenMobage.csHideLogo;
             this.canHideLogo = true;
             this.isLoginFinish = true;
             this.isfirstLogin = false;
@@ -201,29 +201,29 @@ public class BridafenMobage : MonoBehaviour
         this.isTestMsg = 0;
         this.initMsgParam();
         this.canHideLogo = false;
-        this.needShowLogo = 0;
+        this.needShowLogo = BridafenMobage.csLogoInit;
     }
 
     private void checkDoPay()
     {
-        if (this.needPostPay == 1)
+        if (this.needPostPay == BridafenMobage.csNeedsend)
         {
-            this.needPostPay = 2;
+            this.needPostPay = BridafenMobage.csNeedwait;
             this.PostPay();
         }
-        if (this.needPostPay == 3 && this.needOpenTran == 1)
+        if (this.needPostPay == BridafenMobage.csMsgfinish && this.needOpenTran == BridafenMobage.csNeedsend)
         {
-            this.needOpenTran = 2;
+            this.needOpenTran = BridafenMobage.csNeedwait;
             this.openTransaction();
         }
-        if (this.needOpenTran == 3 && this.needCloseTran == 1)
+        if (this.needOpenTran == BridafenMobage.csMsgfinish && this.needCloseTran == BridafenMobage.csNeedsend)
         {
-            this.needCloseTran = 2;
+            this.needCloseTran = BridafenMobage.csNeedwait;
             this.closeTransaction();
         }
-        if (this.needCloseTran == 3)
+        if (this.needCloseTran == BridafenMobage.csMsgfinish)
         {
-            this.needCloseTran = 0;
+            this.needCloseTran = BridafenMobage.csMsgInit;
             if (this.payfinishEvent != null)
             {
                 this.payfinishEvent();
@@ -279,13 +279,13 @@ public class BridafenMobage : MonoBehaviour
         bool flag = MobageCNService.isProductionMode();
         if (flag)
         {
-            this.serverMode = 1;
+            this.serverMode = (int)MBG_SERVER_TYPE.MBG_PRODUCTION;
             this.currentConsumerKey = this.productionConsumerKey;
             this.currentConsumerSecret = this.productionConsumerSecret;
         }
         else
         {
-            this.serverMode = 0;
+            this.serverMode = (int)MBG_SERVER_TYPE.MBG_SANDBOX;
             this.currentConsumerKey = this.sandboxConsumerKey;
             this.currentConsumerSecret = this.sandboxConsumerSecret;
         }
@@ -297,7 +297,7 @@ public class BridafenMobage : MonoBehaviour
         this.isfirstLogin = true;
         this.inStartSceneSwitch = false;
         this.canHideLogo = false;
-        this.needShowLogo = 0;
+        this.needShowLogo = BridafenMobage.csLogoInit;
         MobagePlatform.Initialize((int)region, this.serverMode, this.currentConsumerKey, this.currentConsumerSecret, this.appId);
     }
 
@@ -332,7 +332,7 @@ public class BridafenMobage : MonoBehaviour
     {
         BridafenMobageDelete.mobageLog("LoginComplete");
         this.getCurrentUser();
-        this.needfetch = 1;
+        this.needfetch = BridafenMobage.csNeedsend;
         if (this.eventLoginComplete != null)
         {
             this.eventLoginComplete(userID);
@@ -429,7 +429,7 @@ public class BridafenMobage : MonoBehaviour
             Debug.LogError("91BridafenMobage fetchToken error" + textReq.exception);
             ModalWindow.Show("请重试", "登录通信错误", delegate
                 {
-                    this.needfetch = 1;
+                    this.needfetch = BridafenMobage.csNeedsend;
                 });
         }
         else
@@ -466,7 +466,7 @@ public class BridafenMobage : MonoBehaviour
             Debug.LogError("91BridafenMobage fetchToken error" + textReq.exception);
             ModalWindow.Show("请重试", "登录通信错误", delegate
                 {
-                    this.needfetch = 1;
+                    this.needfetch = BridafenMobage.csNeedsend;
                 });
         }
         else
@@ -485,7 +485,7 @@ public class BridafenMobage : MonoBehaviour
                 flag = false;
                 ModalWindow.Show("请重试", "登录验证解析错误", delegate
                     {
-                        this.needfetch = 1;
+                        this.needfetch = BridafenMobage.csNeedsend;
                     });
             }
             if (flag && this.tempToken != string.Empty)
@@ -495,20 +495,20 @@ public class BridafenMobage : MonoBehaviour
                         this.announceString = "OnSuccess:" + verifier;
                         this.tokenVerifier = verifier;
                         BridafenMobageDelete.mobageLog("tempToken: authorized");
-                        this.needfetch = 3;
-                        this.needCheckLogin = 1;
+                        this.needfetch = BridafenMobage.csMsgfinish;
+                        this.needCheckLogin = BridafenMobage.csNeedsend;
                     }, delegate(MobageError error)
                     {
                         this.announceString = "Onerror:" + error.description;
                         Debug.LogError("91BridafenMobage: authorizeToken:" + this.announceString);
-                        this.needfetch = 1;
+                        this.needfetch = BridafenMobage.csNeedsend;
                     });
             }
             else if (flag)
             {
                 ModalWindow.Show("请重试", "登录验证解析错误", delegate
                     {
-                        this.needfetch = 1;
+                        this.needfetch = BridafenMobage.csNeedsend;
                     });
             }
         }
@@ -547,7 +547,7 @@ public class BridafenMobage : MonoBehaviour
             Debug.LogError("91BridafenMobage checklogin error:" + textReq.exception);
             ModalWindow.Show("请重试", "登录错误", delegate
                 {
-                    this.needCheckLogin = 1;
+                    this.needCheckLogin = BridafenMobage.csNeedsend;
                 });
         }
         else
@@ -567,19 +567,19 @@ public class BridafenMobage : MonoBehaviour
                 flag = false;
                 ModalWindow.Show("请重试", "获得帐号信息错误", delegate
                     {
-                        this.needCheckLogin = 1;
+                        this.needCheckLogin = BridafenMobage.csNeedsend;
                     });
             }
             if (flag)
             {
                 this.announceString = "checkLogin success! play_id:" + this.play_id;
                 BridafenMobageDelete.mobageLog(this.announceString);
-                this.needCheckLogin = 3;
+                this.needCheckLogin = BridafenMobage.csMsgfinish;
                 if (this.isfirstLogin)
                 {
                     MobageCNService.ShowMenubar();
                 }
-                this.needShowLogo = 1;
+                this.needShowLogo = BridafenMobage.csNeedShowLogo;
             }
         }
         yield break;
@@ -616,7 +616,7 @@ public class BridafenMobage : MonoBehaviour
             Debug.LogError("91BridafenMobage PostPay error:" + textReq.exception);
             ModalWindow.Show("请重试", "支付错误", delegate
                 {
-                    this.needPostPay = 1;
+                    this.needPostPay = BridafenMobage.csNeedsend;
                 });
         }
         else
@@ -634,14 +634,14 @@ public class BridafenMobage : MonoBehaviour
                 flag = false;
                 ModalWindow.Show("请重试", "获得支付信息错误", delegate
                     {
-                        this.needPostPay = 1;
+                        this.needPostPay = BridafenMobage.csNeedsend;
                     });
             }
             if (flag)
             {
                 BridafenMobageDelete.mobageLog("PostPay success!");
-                this.needPostPay = 3;
-                this.needOpenTran = 1;
+                this.needPostPay = BridafenMobage.csMsgfinish;
+                this.needOpenTran = BridafenMobage.csNeedsend;
             }
         }
         yield break;
@@ -713,7 +713,7 @@ public class BridafenMobage : MonoBehaviour
         this.mTransactionId = transaction.id;
         this.announceString = "BankDbtCreateOnSuccess:" + transaction.id;
         Debug.Log("SampleApp:" + this.announceString);
-        this.needPostPay = 1;
+        this.needPostPay = BridafenMobage.csNeedsend;
     }
 
     public void BankDbtDlgOnSuccess(MobageTransaction transaction)
@@ -750,20 +750,20 @@ public class BridafenMobage : MonoBehaviour
     {
         this.announceString = "BankDbtOnSuccess:" + transaction.id;
         Debug.Log("SampleApp:" + this.announceString);
-        this.needOpenTran = 3;
-        this.needCloseTran = 1;
+        this.needOpenTran = BridafenMobage.csMsgfinish;
+        this.needCloseTran = BridafenMobage.csNeedsend;
     }
 
     public void OpenTransactOnError(MobageError error)
     {
         Debug.LogError("SampleApp:" + this.announceString);
-        this.needOpenTran = 1;
+        this.needOpenTran = BridafenMobage.csNeedsend;
     }
 
     public void CloseTransactOnSuccess(MobageTransaction transaction)
     {
         Debug.LogError("SampleApp:" + this.announceString);
-        this.needCloseTran = 3;
+        this.needCloseTran = BridafenMobage.csMsgfinish;
     }
 
     public void CloseTransactOnError(MobageError error)
@@ -781,19 +781,19 @@ public class BridafenMobage : MonoBehaviour
 
     public void doLogin()
     {
-        if (this.needfetch == 1)
+        if (this.needfetch == BridafenMobage.csNeedsend)
         {
-            this.needfetch = 2;
+            this.needfetch = BridafenMobage.csNeedwait;
             this.fetchToken();
         }
-        if (this.needfetch == 3 && this.needCheckLogin == 1)
+        if (this.needfetch == BridafenMobage.csMsgfinish && this.needCheckLogin == BridafenMobage.csNeedsend)
         {
-            this.needCheckLogin = 2;
+            this.needCheckLogin = BridafenMobage.csNeedwait;
             this.checkLogin();
         }
-        if (this.needShowLogo == 1)
+        if (this.needShowLogo == BridafenMobage.csNeedShowLogo)
         {
-            this.needShowLogo = 2;
+            this.needShowLogo = BridafenMobage.csLogoWait;
             this.ShowGalnovoLogo();
         }
     }
