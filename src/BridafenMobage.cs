@@ -156,7 +156,6 @@ public class BridafenMobage : MonoBehaviour
         GameObject gameObject = GameObject.Find("gumilogo");
         if (gameObject != null)
         {
-            UITexture component = gameObject.GetComponent<UITexture>();
             gameObject.SetActive(true);
             this.canHideLogo = false;
             base.StartCoroutine(this.showLogo());
@@ -276,8 +275,7 @@ public class BridafenMobage : MonoBehaviour
         else if (region == MBG_REGION.MBG_REGION_TW)
         {
         }
-        bool flag = MobageCNService.isProductionMode();
-        if (flag)
+        if (MobageCNService.isProductionMode())
         {
             this.serverMode = (int)MBG_SERVER_TYPE.MBG_PRODUCTION;
             this.currentConsumerKey = this.productionConsumerKey;
@@ -434,9 +432,7 @@ public class BridafenMobage : MonoBehaviour
         }
         else
         {
-            bool flag = true;
             HTTP.Response res = textReq.response;
-            MobageLitJson.JsonReader reader = new MobageLitJson.JsonReader(res.Text);
             BridafenMobageDelete.mobageLog("91BridafenMobage: ITest data:" + res.Text);
         }
         yield break;
@@ -445,9 +441,7 @@ public class BridafenMobage : MonoBehaviour
     public void Test()
     {
         Dictionary<string, string> dictionary = new Dictionary<string, string>();
-        System.Action timeoutcallBack = null;
-        Dictionary<string, string> dictionary2 = dictionary;
-        WebQueue.testtest2(dictionary2, delegate(WebResponse r1)
+        WebQueue.testtest2(dictionary, delegate(WebResponse r1)
             {
             }, null);
     }
@@ -627,7 +621,7 @@ public class BridafenMobage : MonoBehaviour
                 HTTP.Response res = textReq.response;
                 MobageLitJson.JsonReader jr = new MobageLitJson.JsonReader(res.Text);
                 BridafenMobageDelete.mobageLog("91BridafenMobage: checklogin data:" + res.Text);
-                MobageLitJson.JsonData jd = MobageLitJson.JsonMapper.ToObject(jr);
+                MobageLitJson.JsonMapper.ToObject(jr);
             }
             catch
             {
@@ -774,9 +768,7 @@ public class BridafenMobage : MonoBehaviour
 
     public bool isCanStart()
     {
-        bool result = false;
-        result = this.isLoginFinish;
-        return result;
+        return this.isLoginFinish;
     }
 
     public void doLogin()

@@ -11,8 +11,7 @@ public class BridafenMobageDelete : MonoBehaviour
 
     private void Start()
     {
-        string msg = "BridafenMobageDelete Start";
-        BridafenMobageDelete.mobageLog(msg);
+        BridafenMobageDelete.mobageLog("BridafenMobageDelete Start");
         BridafenMobageDelete._IsClone = false;
     }
 
@@ -85,7 +84,7 @@ public class BridafenMobageDelete : MonoBehaviour
             result = true;
             BridafenMobageDelete.mobSDK = new GameObject();
             BridafenMobageDelete.mobSDK.name = "MobageCallback";
-            MobageCallback mobageCallback = BridafenMobageDelete.mobSDK.AddComponent<MobageCallback>();
+            BridafenMobageDelete.mobSDK.AddComponent<MobageCallback>();
             BridafenMobageDelete.bridafenMobage = BridafenMobageDelete.mobSDK.AddComponent<BridafenMobage>();
             BridafenMobageDelete.bridafenMobage.InitMobageSDK(MBG_REGION.MBG_REGION_CN);
             UnityEngine.Object.DontDestroyOnLoad(BridafenMobageDelete.mobSDK);

@@ -9,8 +9,8 @@ public class startMobageCall : MonoBehaviour {
         {
             mobSDK = new GameObject();
             mobSDK.name = "MobageCallback";
-            MobageCallback callback = mobSDK.AddComponent<MobageCallback>();
-            BridafenMobage mobage = mobSDK.AddComponent<BridafenMobage>();
+            mobSDK.AddComponent<MobageCallback>();
+            mobSDK.AddComponent<BridafenMobage>();
             UnityEngine.Object.DontDestroyOnLoad(mobSDK);
             _IsClone = true;
         }
