@@ -120,7 +120,7 @@ public class HelloMobage : MonoBehaviour
 		}
 
 		// Handlers are wired only when asked for. Each uses plain assignment, so calling this on
-		// every button press replaces the three delegates instead of stacking duplicates.
+		// every button press replaces the four delegates instead of stacking duplicates.
 		if(needinit == true && ret != null)
 		{
 			ret.eventLoginComplete = new BridafenMobage.calLoinComplete(sdkLoginComplete);	

@@ -124,11 +124,11 @@ public delegate System.Collections.IEnumerator MonitorCoroutine<T>(CoroutineData
 //////////
 // シーン
 //////////
+/// <summary>
+/// Scene window identifiers.
+/// </summary>
 enum WindowID
 {
-	/// <summary>
-	/// Scene window identifiers.
-	/// </summary>
 	Win_SelectRegion,   // 地域選択
 	Win_WaiteLoging,	// ローディング画面
 	Win_Collapse,		// 折りたたみ
